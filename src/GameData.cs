@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GameData
+{
+    /// <summary>
+    /// Serializable so Unity can serialize these two string fields.
+    /// </summary>
+    public string usernames;
+    public string passwords;
+}
