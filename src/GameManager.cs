@@ -305,6 +305,14 @@ public class GameManager : MonoBehaviour
         // The level starts paused behind the power-up screen.
         Time.timeScale = 0f;
     }
+    /// <summary>
+    /// What the power-up screen's button calls: hides the screen and lets time run again.
+    /// </summary>
+    public void ResumeGame()
+    {
+        powerUpsUI.SetActive(false);
+        Time.timeScale = 1f;
+    }
     public void SaveGame()
     {
         GameObject.Find("GameController").GetComponent<GameController>().Save();

@@ -7,7 +7,6 @@ using UnityEngine.Tilemaps;
 using System.Linq;
 using UnityEngine.EventSystems;
 using System;
-using UnityEngine.Purchasing;
 
 public partial class Shop : MonoBehaviour
 {

@@ -1,20 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Shop : MonoBehaviour
+public partial class Shop : MonoBehaviour
 {
-    /// <summary>
-    /// This must be assigned, since every purchase reads and writes the player's blocks, stats,
-    /// labels and model slot through it.
-    /// </summary>
-    public Player playerScript;
-    /// <summary>
-    /// The prefabs are indexed by tier from 1 (green) to 8 (black). The array needs at least nine
-    /// entries, or the higher tiers throw when bought.
-    /// </summary>
-    public Armor[] pants;
-    public int currentPantsUpgrade = 0;
-
     /// <summary>
     /// The item's name picks the material and the tier. Each tier follows the same steps: check
     /// funds, hide the buy and price controls of every cheaper sibling, enable equip, recompute

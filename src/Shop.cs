@@ -5,12 +5,20 @@ using UnityEngine.UI;
 public partial class Shop : MonoBehaviour
 {
     //player
+    /// <summary>
+    /// This must be assigned, since every purchase reads and writes the player's blocks, stats,
+    /// labels and model slot through it.
+    /// </summary>
     public Player playerScript;
 
     //level to purchase
     public Sword[] swords;
     public Armor[] helms;
     public Armor[] chestPlates;
+    /// <summary>
+    /// The prefabs are indexed by tier from 1 (green) to 8 (black). The array needs at least nine
+    /// entries, or the higher tiers throw when bought.
+    /// </summary>
     public Armor[] pants;
     public Pickaxe[] pickaxes;
 

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Sword : MonoBehaviour
+{
+    public int attackDamage;
+}
