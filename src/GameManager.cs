@@ -284,7 +284,7 @@ public class GameManager : MonoBehaviour
                     if (blockHealthAmplifier > 0 && tileMap[i, j].GetComponent<Block>())
                     {
                         tileMap[i, j].GetComponent<Block>().maxHealth += blockHealthAmplifier;
-                        tileMap[i, j].GetComponent<Block>().health = currentTile.GetComponent<Block>().maxHealth;
+                        tileMap[i, j].GetComponent<Block>().health = tileMap[i, j].GetComponent<Block>().maxHealth;
                     }
                     // Enemies scale with level, e.g. level 10 adds 25 attack, 30 health and, by
                     // integer division, 1 mining strength.

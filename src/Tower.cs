@@ -112,6 +112,7 @@ public class IceTower : Tower
         maxAbilityCoolDown = instance.maxAbilityCoolDown;
         abilityCoolDown = instance.maxAbilityCoolDown;
         projectile = instance.projectile;
+        maxSlowTime = instance.maxSlowTime;
 
 
     }

@@ -55,6 +55,26 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
+    public void TheTwentyFirstBuildGivesBlocksTheirAmplifiedHealth()
+    {
+        Frames(1);
+        Manager.currentLevel = 20;
+        Manager.difficultyLevel = 19;
+        Manager.BuildWorld();
+        Frames(1);
+
+        Assert.Equal(900, Manager.blockHealthAmplifier);
+        Block[] blocks = Manager.GetComponentsInChildren<Block>();
+        Assert.NotEmpty(blocks);
+        foreach (Block block in blocks)
+        {
+            int prefabHealth = Get<Block>("Prefabs/" + block.name.Replace("(Clone)", "")).maxHealth;
+            Assert.Equal(prefabHealth + 900, block.maxHealth);
+            Assert.Equal(block.maxHealth, block.health);
+        }
+    }
+
+    [Fact]
     public void ResumeHidesThePowerUpScreenAndLetsTimeRun()
     {
         Frames(1);

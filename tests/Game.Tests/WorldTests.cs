@@ -100,6 +100,15 @@ public class WorldTests : SceneTest
         Assert.Equal(1, Count(log.ToString(), "triggered"));
     }
 
+    [Fact]
+    public void TheIceTowerFreezesOnceInItsSlowTime()
+    {
+        StartPlaying();
+        Frames(49);
+
+        Assert.Equal(1, Count(log.ToString(), "Unit Froze"));
+    }
+
     static GameObject[] SceneRoots(string name) => UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects().Where(go => go.name == name).ToArray();
 
     [Fact]
