@@ -63,21 +63,7 @@ namespace UnityEngine
             }
         }
 
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            foreach (GameObject go in GameObject.Live())
-            {
-                if (go.activeInHierarchy)
-                {
-                    T found = go.GetComponent<T>();
-                    if (found)
-                    {
-                        return found;
-                    }
-                }
-            }
-            return null;
-        }
+        public static T FindObjectOfType<T>() where T : Object => GameObject.Active<T>().FirstOrDefault();
 
         internal virtual void MarkDestroyed()
         {
@@ -262,6 +248,9 @@ namespace UnityEngine
         public static GameObject FindGameObjectWithTag(string tag) => all.Find(go => go.tag == tag && go.activeInHierarchy);
 
         internal static List<GameObject> Live() => new List<GameObject>(all);
+
+        /// <summary>The components of type T on the active objects, in the objects' order.</summary>
+        internal static List<T> Active<T>() => Live().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<T>()).ToList();
 
         internal static void Forget(GameObject go) => all.Remove(go);
 

@@ -110,11 +110,11 @@ namespace UnityEngine
 
         public static Collider2D OverlapPoint(Vector2 point) => Boxes().FirstOrDefault(b => Box.Of(b).Distance(point) <= 0);
 
-        internal static IEnumerable<BoxCollider2D> Boxes() => GameObject.Live().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<BoxCollider2D>()).Where(b => b.enabled);
+        internal static IEnumerable<BoxCollider2D> Boxes() => GameObject.Active<BoxCollider2D>().Where(b => b.enabled);
 
         internal static void Step(float dt)
         {
-            foreach (Rigidbody2D body in GameObject.Live().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<Rigidbody2D>()).ToList())
+            foreach (Rigidbody2D body in GameObject.Active<Rigidbody2D>())
             {
                 body.Move(dt);
             }
@@ -201,12 +201,11 @@ namespace UnityEngine
 
         internal static void Step(float dt)
         {
-            List<GameObject> live = GameObject.Live().Where(go => go.activeInHierarchy).ToList();
-            foreach (Rigidbody body in live.SelectMany(go => go.components.OfType<Rigidbody>()))
+            foreach (Rigidbody body in GameObject.Active<Rigidbody>())
             {
                 body.transform.position += body.velocity * dt;
             }
-            List<BoxCollider> boxes = live.SelectMany(go => go.components.OfType<BoxCollider>()).ToList();
+            List<BoxCollider> boxes = GameObject.Active<BoxCollider>();
             var now = new HashSet<(Object, Object)>();
             foreach (BoxCollider a in boxes.Where(b => b.GetComponent<Rigidbody>() != null))
             {
