@@ -4,7 +4,10 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.Tilemaps;
 
 /// <summary>
 /// The start: builds the scene, then plays the engine's part for each line read from standard input
@@ -58,8 +61,11 @@ public static class Program
             case "click":
                 Click(Object(words[1]), words[2], words.Skip(3).ToArray());
                 break;
+            case "show" when words.Length == 1:
+                ShowScreen();
+                break;
             case "show":
-                Show(Object(words[1]));
+                Show(Object(string.Join(" ", words.Skip(1))));
                 break;
             default:
                 throw new ArgumentException("no such command");
@@ -100,7 +106,11 @@ public static class Program
             if (method != null)
             {
                 ParameterInfo[] parameters = method.GetParameters();
-                method.Invoke(receiver, args.Select((arg, i) => Argument(arg, parameters[i].ParameterType)).ToArray());
+                object result = method.Invoke(receiver, args.Select((arg, i) => Argument(arg, parameters[i].ParameterType)).ToArray());
+                if (method.ReturnType != typeof(void))
+                {
+                    Console.WriteLine(Describe(result));
+                }
                 return;
             }
         }
@@ -130,7 +140,19 @@ public static class Program
             {
                 Console.WriteLine("  " + component.GetType().Name + "." + field.Name + " = " + Describe(field.GetValue(component)));
             }
+            if (component is Tilemap tilemap)
+            {
+                Console.WriteLine("  Tilemap.GetUsedTilesCount() = " + tilemap.GetUsedTilesCount());
+            }
         }
+    }
+
+    /// <summary>What the screen holds beside the objects: the scene, the ads banner and the root objects.</summary>
+    static void ShowScreen()
+    {
+        Console.WriteLine("scene \"" + SceneManager.GetActiveScene().name + "\"");
+        Console.WriteLine("banner " + (Advertisement.Banner.isShown ? "shown at " + Advertisement.Banner.position : "hidden"));
+        Console.WriteLine("root objects: " + string.Join(", ", SceneManager.GetActiveScene().GetRootGameObjects().Select(go => go.name)));
     }
 
     static string Describe(object value)

@@ -71,6 +71,8 @@ namespace UnityEngine.Tilemaps
             return new Vector3Int((int)System.Math.Floor(local.x), (int)System.Math.Floor(local.y), (int)System.Math.Floor(local.z));
         }
 
+        public int GetUsedTilesCount() => tiles.Count;
+
         public TileBase GetTile(Vector3Int position) => tiles.TryGetValue((position.x, position.y, position.z), out TileBase tile) ? tile : null;
 
         public void SetTile(Vector3Int position, TileBase tile)
