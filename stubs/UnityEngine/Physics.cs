@@ -97,7 +97,7 @@ namespace UnityEngine
             Vector2 dir = direction.normalized;
             foreach (BoxCollider2D box in Boxes().Where(b => (layerMask & 1 << b.gameObject.layer) != 0))
             {
-                Box.Of(box).Entry(origin, dir, out float along);
+                float along = Box.Of(box).Entry(origin, dir);
                 if (along <= distance && (nearest.collider == null || along < nearest.distance))
                 {
                     nearest = new RaycastHit2D { collider = box, distance = along };
@@ -264,7 +264,7 @@ namespace UnityEngine
         }
 
         /// <summary>Where the ray enters the box (0 from inside); infinity when it misses.</summary>
-        public void Entry(Vector2 origin, Vector2 dir, out float along)
+        public float Entry(Vector2 origin, Vector2 dir)
         {
             float enter = 0;
             float exit = float.PositiveInfinity;
@@ -287,7 +287,7 @@ namespace UnityEngine
                 enter = Math.Max(enter, Math.Min(t1, t2));
                 exit = Math.Min(exit, Math.Max(t1, t2));
             }
-            along = enter <= exit ? enter : float.PositiveInfinity;
+            return enter <= exit ? enter : float.PositiveInfinity;
         }
     }
 }

@@ -5,8 +5,6 @@ using Xunit;
 
 public class PowerUpTests : SceneTest
 {
-    static PowerUp Power(string path) => Get<PowerUp>(path);
-
     [Fact]
     public void StatPowerUpsAddTheirBonusForTheirLifetimeAndCoolDown()
     {
@@ -17,7 +15,7 @@ public class PowerUpTests : SceneTest
         }
         StartPlaying();
         Frames(1);
-        Power("PowerUps/miningPlus").powerUpMultiplier = 2;
+        Get<PowerUp>("PowerUps/miningPlus").powerUpMultiplier = 2;
 
         // attackPlus through a touch on its button, the others as their buttons' clicks.
         Input.SetTouch(Find("PowerUps/attackPlus").transform.position);
@@ -25,9 +23,9 @@ public class PowerUpTests : SceneTest
         Input.SetTouch(null);
         foreach (string path in chosen)
         {
-            Power(path).ActivatePowerUp();
+            Get<PowerUp>(path).ActivatePowerUp();
         }
-        Power("PowerUps/attackPlus").ActivatePowerUp();
+        Get<PowerUp>("PowerUps/attackPlus").ActivatePowerUp();
         Frames(1);
 
         Assert.Equal(10, Cred.attackDamage);
@@ -63,14 +61,14 @@ public class PowerUpTests : SceneTest
         StartPlaying();
         Frames(20);
 
-        Power("PowerUps/fireball").ActivatePowerUp();
+        Get<PowerUp>("PowerUps/fireball").ActivatePowerUp();
         Assert.Equal(new Vector2(2, 0), GameObject.Find("FireBall(Clone)").GetComponent<Projectile>().dir);
         Object.Destroy(GameObject.Find("FireBall(Clone)"));
         Frames(260);
 
         Cred.MovePlayer(new Vector2(-1, 0));
-        Power("PowerUps/fireball").ActivatePowerUp();
-        Power("ClassAbilities/bomb").ActivatePowerUp();
+        Get<PowerUp>("PowerUps/fireball").ActivatePowerUp();
+        Get<PowerUp>("ClassAbilities/bomb").ActivatePowerUp();
 
         Assert.Equal(new Vector2(-2, 0), GameObject.Find("FireBall(Clone)").GetComponent<Projectile>().dir);
         GameObject bomb = GameObject.Find("Bomb(Clone)");
@@ -88,7 +86,7 @@ public class PowerUpTests : SceneTest
         Enemy far = Object.Instantiate(Get<Enemy>("Prefabs/Zombie"), at + new Vector3(1, 0.1f), Quaternion.identity);
         Block below = Physics2D.Raycast(at, Vector2.down, 0.2f).collider.GetComponent<Block>();
 
-        Power("ClassAbilities/superSlash").ActivatePowerUp();
+        Get<PowerUp>("ClassAbilities/superSlash").ActivatePowerUp();
 
         // Damage is the attack plus the level.
         Assert.Equal(25 - 6, orc.currentHealth);
@@ -112,7 +110,7 @@ public class PowerUpTests : SceneTest
         weak.currentHealth = 6;
         Enemy strong = Object.Instantiate(Get<Enemy>("Prefabs/Zombie"), at + new Vector3(0.3f, 0.1f), Quaternion.identity);
 
-        Power("ClassAbilities/superSlash").ActivatePowerUp();
+        Get<PowerUp>("ClassAbilities/superSlash").ActivatePowerUp();
         Frames(1);
 
         Assert.True(weak == null);
