@@ -22,12 +22,15 @@ public class BannerAd : MonoBehaviour
     public void ShowAd(bool show)
     {
         showAd = show;
+        if (show)
+        {
+            StartCoroutine(ShowBannerWhenReady());
+        }
     }
 
     public void Update()
     {
-        // Runs every frame while false and stops the polling, so ShowAd(true) later does not
-        // restart it.
+        // Runs every frame while false and stops the polling; ShowAd(true) restarts it.
         if (showAd == false)
         {
             StopAllCoroutines();

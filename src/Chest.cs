@@ -19,12 +19,13 @@ public class Chest : MonoBehaviour
         while (lootCash > 0)
         {
             GameObject temp = loot[Random.Range(0, loot.Length)];
-            // A draw that would leave exactly zero cash is skipped, and another is drawn.
+            // A draw that would leave exactly zero cash is skipped, and another is drawn; when
+            // every drop would leave zero, drawing stops.
             if ((lootCash - temp.GetComponent<ItemDrop>().lootValue) != 0)
             {
                 lootCash -= temp.GetComponent<ItemDrop>().lootValue;
                 lootCache.Add(temp);
-            } else if (lootCash <= 0)
+            } else if (System.Array.TrueForAll(loot, drop => drop.GetComponent<ItemDrop>().lootValue == lootCash))
             {
                 break;
             }

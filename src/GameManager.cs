@@ -225,10 +225,12 @@ public class GameManager : MonoBehaviour
                     // Picks from [difficultyLevel, currentBlockLevel), e.g. tiles 0 to 3 on the
                     // first build.
                     GameObject currentTile = tiles[Random.Range(difficultyLevel, currentBlockLevel)];
-                    // Rolls 91 to 99 leave about 9% of cells as empty objects.
+                    // Rolls 91 to 99 leave about 9% of cells as empty objects. The empty template
+                    // itself goes at the frame's end, once its copy is placed.
                     if (Random.Range(0, 100) > 90)
                     {
                         currentTile = new GameObject();
+                        Destroy(currentTile);
                     }
 
                     int spawnChance = Random.Range(0, 100);

@@ -219,7 +219,7 @@ public class PowerUp : MonoBehaviour
                     GameObject newBomb = Instantiate(bomb, player.transform.eulerAngles.y == 0 ? player.transform.position + new Vector3(0.1f, 0, 0) : player.transform.position + new Vector3(-0.1f, 0, 0), Quaternion.Euler(player.transform.eulerAngles));
                     // The throw impulse is a small forward arc of (0.25, 1) plus the player's own
                     // speed, so a player moving at (2, 0) facing right throws with (2.25, 1).
-                    newBomb.GetComponent<Rigidbody2D>().AddForce(player.transform.eulerAngles.y == 0 ? new Vector2(0.25f, 1) + new Vector2(Mathf.Abs(player.GetComponent<Rigidbody2D>().velocity.x), player.GetComponent<Rigidbody2D>().velocity.y) : new Vector2(-0.25f, 1) - new Vector2(Mathf.Abs(player.GetComponent<Rigidbody2D>().velocity.x), player.GetComponent<Rigidbody2D>().velocity.y), ForceMode2D.Impulse);
+                    newBomb.GetComponent<Rigidbody2D>().AddForce(player.transform.eulerAngles.y == 0 ? new Vector2(0.25f, 1) + new Vector2(Mathf.Abs(player.GetComponent<Rigidbody2D>().velocity.x), player.GetComponent<Rigidbody2D>().velocity.y) : new Vector2(-0.25f, 1) + new Vector2(-Mathf.Abs(player.GetComponent<Rigidbody2D>().velocity.x), player.GetComponent<Rigidbody2D>().velocity.y), ForceMode2D.Impulse);
 
                     if (cooldown <= 0)
                     {
@@ -259,10 +259,8 @@ public class PowerUp : MonoBehaviour
                         {
                             foreach (GameObject e in enemiesHit)
                             {
-                                // Enemies are matched by name, so two enemies sharing a name get
-                                // damage only once, and an enemy with several colliders is hit
-                                // only once.
-                                if (e.name == c.name)
+                                // An enemy with several colliders is hit only once.
+                                if (e == c.gameObject)
                                 {
                                     hasTakenDmg = true;
                                     Debug.Log("HasTakenDamage");

@@ -77,7 +77,7 @@ public partial class Shop : MonoBehaviour
                 playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"];
                 break;
             case "Full_Grey_Matter":
-                playerScript.BlackMatter.text = "x " + playerScript.blocks["Grey_Matter"];
+                playerScript.GreyMatter.text = "x " + playerScript.blocks["Grey_Matter"];
                 break;
         }
     }

@@ -56,7 +56,7 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     // The new helm is parented to the player's child 0, the same anchor the old
                     // helm is removed from, so it moves with the player from here on.
-                    Instantiate(helms[1],playerScript.gameObject.transform.GetChild(0).position,new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));
+                    Instantiate(helms[1],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     // Stock is deducted only after health and the worn helm have changed. For "_2"
                     // names, t has already been switched to the base key, so both tiers draw on
                     // one count.
@@ -86,7 +86,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.currentHealth = playerScript.currentHealth + helms[2].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[2].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[2].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[2].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[2],playerScript.gameObject.transform.GetChild(0).position,new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));
+                    Instantiate(helms[2],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     playerScript.blocks[t]-=q;
                     playerScript.YellowMatter.text = "x "+playerScript.blocks["Yellow_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -108,7 +108,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.currentHealth = playerScript.currentHealth + helms[3].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[3].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[3].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[3].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     Debug.Log((playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[3].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0));
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[3],playerScript.gameObject.transform.GetChild(0).position,new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));
+                    Instantiate(helms[3],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     playerScript.blocks[t]-=q;
                     playerScript.OrangeMatter.text = "x "+playerScript.blocks["Orange_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -132,7 +132,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.currentHealth = playerScript.currentHealth + helms[4].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[4].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[4].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[4].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[4],playerScript.gameObject.transform.GetChild(0).position,new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));                
+                    Instantiate(helms[4],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));                
                     playerScript.blocks[t]-=q;
                     playerScript.RedMatter.text = "x "+playerScript.blocks["Red_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -160,7 +160,7 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     // The Dragon helm is placed 0.015 higher on y than the anchor's position,
                     // unlike the earlier first-tier helms, which use the anchor's position as is.
-                    Instantiate(helms[5],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y+0.015f,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));
+                    Instantiate(helms[5],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y+0.015f,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     playerScript.blocks[t]-=q;
                     playerScript.DragonMatter.text = "x "+playerScript.blocks["Dragon_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -188,7 +188,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.currentHealth = playerScript.currentHealth + helms[6].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[6].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[6].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[6].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[6],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));
+                    Instantiate(helms[6],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     playerScript.blocks[t]-=q;
                     playerScript.DiamondMatter.text = "x "+playerScript.blocks["Diamond_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -219,7 +219,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.currentHealth = playerScript.currentHealth + helms[7].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[7].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[7].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[7].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[7],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));
+                    Instantiate(helms[7],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     playerScript.blocks[t]-=q;
                     playerScript.WhiteMatter.text = "x "+playerScript.blocks["White_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -238,7 +238,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.currentHealth = playerScript.currentHealth + helms[8].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[8].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[8].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[8].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[8],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0));
+                    Instantiate(helms[8],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     playerScript.blocks[t]-=q;
                     playerScript.BlackMatter.text = "x "+playerScript.blocks["Black_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -257,14 +257,14 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[9].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[9].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[9].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[9].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[9].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[9].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[9].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[9].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[9].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     // The localPosition assignment replaces the position passed to Instantiate.
                     // The helm ends up at (-0.008, 0.024, 0) relative to the anchor, because the
                     // two-argument Vector3 constructor sets z to 0. Every second-tier helm uses
                     // this same offset.
-                    Instantiate(helms[9],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[9],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.GreyMatter.text = "x "+playerScript.blocks["Grey_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -282,10 +282,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[10].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[10].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[10].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[10].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[10].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[10].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[10].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[10].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[10].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[10],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[10],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.GreenMatter.text = "x "+playerScript.blocks["Green_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -300,10 +300,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[11].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[11].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[11].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[11].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[11].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[11].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[11].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[11].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[11].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[11],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[11],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.YellowMatter.text = "x "+playerScript.blocks["Yellow_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -318,10 +318,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[12].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[12].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[12].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[12].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[12].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[12].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[12].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[12].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[12].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[12],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[12],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.OrangeMatter.text = "x "+playerScript.blocks["Orange_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -336,10 +336,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[13].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[13].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[13].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[13].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[13].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[13].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[13].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[13].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[13].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[13],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[13],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.RedMatter.text = "x "+playerScript.blocks["Red_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -354,10 +354,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[14].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[14].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[14].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[14].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[14].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[14].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[14].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[14].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[14].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[14],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[14],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.DragonMatter.text = "x "+playerScript.blocks["Dragon_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -372,10 +372,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[15].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[15].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[15].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[15].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[15].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[15].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[15].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[15].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[15].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[15],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[15],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.DiamondMatter.text = "x "+playerScript.blocks["Diamond_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -390,10 +390,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[16].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[16].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[16].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[16].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[16].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[16].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[16].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[16].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[16].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[16],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[16],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.WhiteMatter.text = "x "+playerScript.blocks["White_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
@@ -408,10 +408,10 @@ public partial class Shop : MonoBehaviour
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.maxHealth = 100 + helms[17].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[17].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0);
-                    playerScript.currentHealth = playerScript.currentHealth + helms[17].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[17].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[17].GetComponent<Armor>().health : playerScript.maxHealth;
+                    playerScript.currentHealth = playerScript.currentHealth + helms[17].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[17].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) <= playerScript.maxHealth ? playerScript.currentHealth + helms[17].GetComponent<Armor>().health + (int)(playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[17].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0) : playerScript.maxHealth;
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
-                    Instantiate(helms[17],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),new Quaternion(0,playerScript.gameObject.transform.eulerAngles.y,0,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
+                    Instantiate(helms[17],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
                     playerScript.blocks[t]-=q;
                     playerScript.BlackMatter.text = "x "+playerScript.blocks["Black_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);

@@ -45,7 +45,7 @@ public partial class Shop : MonoBehaviour {
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     // The new plate is parented to the same anchor at the anchor's world position,
                     // so it follows the player from now on.
-                    Instantiate(chestPlates[1], playerScript.gameObject.transform.GetChild(1).position, new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[1], playerScript.gameObject.transform.GetChild(1).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                    
                     // The subtraction only runs after the balance check above, so this path cannot
                     // push the count below zero.
@@ -71,7 +71,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = chestPlates[2].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[2].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[2], playerScript.gameObject.transform.GetChild(1).position, new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[2], playerScript.gameObject.transform.GetChild(1).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.YellowMatter.text = "x " + playerScript.blocks["Yellow_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -90,7 +90,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = chestPlates[3].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[3].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[3], playerScript.gameObject.transform.GetChild(1).position, new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[3], playerScript.gameObject.transform.GetChild(1).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.OrangeMatter.text = "x " + playerScript.blocks["Orange_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -111,7 +111,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = chestPlates[4].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[4].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[4], playerScript.gameObject.transform.GetChild(1).position, new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[4], playerScript.gameObject.transform.GetChild(1).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.RedMatter.text = "x " + playerScript.blocks["Red_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -136,7 +136,7 @@ public partial class Shop : MonoBehaviour {
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     // This tier's model is placed 0.015 along world x from the anchor, unlike the
                     // tiers before it.
-                    Instantiate(chestPlates[5], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.015f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[5], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.015f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DragonMatter.text = "x " + playerScript.blocks["Dragon_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -161,7 +161,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = chestPlates[6].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[6].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[6], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[6], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DiamondMatter.text = "x " + playerScript.blocks["Diamond_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -188,7 +188,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = chestPlates[7].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[7].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[7], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[7], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.WhiteMatter.text = "x " + playerScript.blocks["White_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -209,7 +209,7 @@ public partial class Shop : MonoBehaviour {
                     // defense plus the class bonus, except for MAGE and ASSASSIN.
                     playerScript.armor = 0 + (chestPlates[8].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[8].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[8], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1));
+                    Instantiate(chestPlates[8], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -234,7 +234,7 @@ public partial class Shop : MonoBehaviour {
                     // The world-space x offset used to spawn the model is overwritten at once:
                     // localPosition is set to (0.016, 0, 0), so the final place is 0.016 along the
                     // anchor's own x axis, whatever the player's facing.
-                    Instantiate(chestPlates[9], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0,0);
+                    Instantiate(chestPlates[9], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0,0);
                     playerScript.blocks[itemName] -= itemcost;
                     // The counter shown is the base Grey_Matter count, the same one the first-row
                     // entries would spend.
@@ -256,7 +256,7 @@ public partial class Shop : MonoBehaviour {
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     // The final position comes from the localPosition assignment, as for every
                     // "_2" tier.
-                    Instantiate(chestPlates[10], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[10], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.GreenMatter.text = "x " + playerScript.blocks["Green_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -273,7 +273,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = 0 + (chestPlates[11].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[11].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[11], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[11], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.YellowMatter.text = "x " + playerScript.blocks["Yellow_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -290,7 +290,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = 0 + (chestPlates[12].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[12].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[12], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[12], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.OrangeMatter.text = "x " + playerScript.blocks["Orange_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -307,7 +307,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = 0 + (chestPlates[13].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[13].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[13], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[13], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.RedMatter.text = "x " + playerScript.blocks["Red_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -324,7 +324,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = 0 + (chestPlates[14].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[14].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[14], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[14], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DragonMatter.text = "x " + playerScript.blocks["Dragon_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -341,7 +341,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = 0 + (chestPlates[15].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[15].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[15], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[15], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DiamondMatter.text = "x " + playerScript.blocks["Diamond_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -358,7 +358,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = 0 + (chestPlates[16].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[16].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[16], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[16], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.WhiteMatter.text = "x " + playerScript.blocks["White_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
@@ -376,7 +376,7 @@ public partial class Shop : MonoBehaviour {
                     item.transform.GetChild(4).gameObject.SetActive(true);
                     playerScript.armor = 0 + (chestPlates[17].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[17].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
-                    Instantiate(chestPlates[17], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), new Quaternion(0, playerScript.gameObject.transform.eulerAngles.y, 0, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
+                    Instantiate(chestPlates[17], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"];
                     item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);

@@ -67,6 +67,7 @@ public class PowerUpTests : SceneTest
         Frames(260);
 
         Cred.MovePlayer(new Vector2(-1, 0));
+        Cred.Jump(2);
         Get<PowerUp>("PowerUps/fireball").ActivatePowerUp();
         Get<PowerUp>("ClassAbilities/bomb").ActivatePowerUp();
 
@@ -74,6 +75,8 @@ public class PowerUpTests : SceneTest
         GameObject bomb = GameObject.Find("Bomb(Clone)");
         Assert.Equal(Cred.transform.position.x - 0.1f, bomb.transform.position.x, 4);
         Assert.Equal(-1.25f, bomb.GetComponent<Rigidbody2D>().velocity.x, 4);
+        // Cred's upward speed adds to the throw's arc, as when facing right.
+        Assert.Equal(3f, bomb.GetComponent<Rigidbody2D>().velocity.y, 4);
     }
 
     [Fact]
@@ -84,6 +87,7 @@ public class PowerUpTests : SceneTest
         Vector3 at = Cred.transform.position;
         Enemy orc = Object.Instantiate(Get<Enemy>("Prefabs/Orc"), at + new Vector3(0.3f, 0.1f), Quaternion.identity);
         Enemy far = Object.Instantiate(Get<Enemy>("Prefabs/Zombie"), at + new Vector3(1, 0.1f), Quaternion.identity);
+        Enemy twin = Object.Instantiate(Get<Enemy>("Prefabs/Orc"), at + new Vector3(-0.3f, 0.1f), Quaternion.identity);
         Block below = Physics2D.Raycast(at, Vector2.down, 0.2f).collider.GetComponent<Block>();
 
         Get<PowerUp>("ClassAbilities/superSlash").ActivatePowerUp();
@@ -91,6 +95,8 @@ public class PowerUpTests : SceneTest
         // Damage is the attack plus the level.
         Assert.Equal(25 - 6, orc.currentHealth);
         Assert.True(orc.isStunned);
+        // The same name is no sign of the same enemy.
+        Assert.Equal((25 - 6, true), (twin.currentHealth, twin.isStunned));
         Assert.Equal(Find("ClassAbilities/superSlash"), orc.lastHit);
         Assert.Equal("6", GameObject.Find("PopUpText(Clone)").GetComponent<TextMeshPro>().text);
         Assert.Equal((50, false), (far.currentHealth, far.isStunned));

@@ -41,6 +41,19 @@ public class ShopTests : SceneTest
         Assert.Equal((false, true), (Shown(green, 2), Shown(green, 4)));
         GameObject grey = Offer("Helms/Grey_Matter");
         Assert.Equal((false, false), (Shown(grey, 2), Shown(grey, 4)));
+
+        // A second-row helm raises current health by its class bonus too.
+        Cred.currentHealth = 50;
+        Cred.AddBlocks("Grey_Matter", 1000);
+        Shop.BuyHelm(Offer("Helms/Grey_Matter_2"));
+        Assert.Equal((235f, 185f), (Cred.maxHealth, Cred.currentHealth));
+        Frames(1);
+
+        // The first-row Diamond helm sits at the anchor's depth.
+        Cred.AddBlocks("Diamond_Matter", 500);
+        Shop.BuyHelm(Offer("Helms/Diamond_Matter"));
+        Frames(1);
+        Assert.Equal(("Diamond_Helm(Clone)", 0f), (Equipped(0), Cred.transform.GetChild(0).GetChild(0).localPosition.z));
     }
 
     [Fact]

@@ -27,6 +27,12 @@ public class WorldTests : SceneTest
         Frames(30);
         Assert.Equal(4, CountOf("Matter_Drop(Clone)"));
         Assert.Empty(chest.GetComponent<Chest>().lootCache);
+
+        // Drops worth half the cash: after one, every draw would leave exactly 0, so it stops.
+        Get<ItemDrop>("Prefabs/Matter_Drop").lootValue = 50;
+        chest = Object.Instantiate(Find("Prefabs/Chest"), Cred.transform.position, Quaternion.identity, GameManager.blockCleaner.transform);
+        Frames(1);
+        Assert.Equal(50, chest.GetComponent<Chest>().lootCash);
     }
 
     [Fact]
