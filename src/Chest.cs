@@ -18,13 +18,13 @@ public class Chest : MonoBehaviour
         // worth 30, the cash goes 70, 40, 10, -20 and four items are cached.
         while (lootCash > 0)
         {
-            GameObject temp = loot[Random.Range(0, loot.Length)];
+            GameObject item = loot[Random.Range(0, loot.Length)];
             // A draw that would leave exactly zero cash is skipped, and another is drawn; when
             // every drop would leave zero, drawing stops.
-            if ((lootCash - temp.GetComponent<ItemDrop>().lootValue) != 0)
+            if ((lootCash - item.GetComponent<ItemDrop>().lootValue) != 0)
             {
-                lootCash -= temp.GetComponent<ItemDrop>().lootValue;
-                lootCache.Add(temp);
+                lootCash -= item.GetComponent<ItemDrop>().lootValue;
+                lootCache.Add(item);
             } else if (System.Array.TrueForAll(loot, drop => drop.GetComponent<ItemDrop>().lootValue == lootCash))
             {
                 break;

@@ -10,20 +10,20 @@ public partial class Shop : MonoBehaviour
     /// unrecognised name also changes nothing beyond the price parse.
     /// </summary>
     public void BuyHelm(GameObject item){
-        string t = item.name;
+        string itemName = item.name;
         // The price label must read "x " followed by an integer, which is the same form this
         // method writes back further down. Substring(1) drops only the "x", and int.Parse's
         // default number style accepts the leading space that remains. For example, "x 30" gives
         // 30. Any other text makes int.Parse throw before any state has changed.
-        int q = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
+        int cost = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
         // First-tier cases use helms[1] to helms[8] in the order listed here. Second-tier cases
         // continue with helms[9] to helms[17]. The helms array must stay in this order, and
         // helms[0] is not read by this method.
-        switch(t){
+        switch(itemName){
             case "Green_Matter":
                 // The check uses <=, so spending the last blocks is allowed. With 30 in stock and
                 // a price of 30, the purchase goes through and leaves 0.
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     // Only this offer's child 2 is hidden here. Its child 4 is shown a few lines
                     // below, once the earlier offers have been cleared.
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -58,9 +58,9 @@ public partial class Shop : MonoBehaviour
                     // helm is removed from, so it moves with the player from here on.
                     Instantiate(helms[1],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
                     // Stock is deducted only after health and the worn helm have changed. For "_2"
-                    // names, t has already been switched to the base key, so both tiers draw on
-                    // one count.
-                    playerScript.blocks[t]-=q;
+                    // names, itemName has already been switched to the base key, so both tiers
+                    // draw on one count.
+                    playerScript.blocks[itemName]-=cost;
                     // The counter is refreshed after the deduction so it shows the remaining
                     // stock. For example, 45 blocks minus a price of 30 shows "x 15".
                     playerScript.GreenMatter.text = "x "+playerScript.blocks["Green_Matter"];
@@ -68,14 +68,14 @@ public partial class Shop : MonoBehaviour
                     // truncated, with a floor of 10. So 30 becomes 20, 20 becomes 13, and any
                     // price of 15 or less becomes 10. The label keeps the "x " prefix that the
                     // parse at the top relies on.
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     // Reset to 0 on every successful purchase, whichever offer was bought.
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Yellow_Matter":
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(1).GetChild(2).gameObject.SetActive(false);
@@ -87,15 +87,15 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[2],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.YellowMatter.text = "x "+playerScript.blocks["Yellow_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Orange_Matter":
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(1).GetChild(2).gameObject.SetActive(false);
@@ -109,15 +109,15 @@ public partial class Shop : MonoBehaviour
                     Debug.Log((playerScript.playerClass != Player.PlayerClass.MAGE && playerScript.playerClass != Player.PlayerClass.ASSASSIN ? helms[3].GetComponent<Armor>().health * playerScript.playerClassMultiplier : 0));
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[3],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.OrangeMatter.text = "x "+playerScript.blocks["Orange_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Red_Matter":
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(1).GetChild(2).gameObject.SetActive(false);
@@ -133,15 +133,15 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[4],playerScript.gameObject.transform.GetChild(0).position,Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));                
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.RedMatter.text = "x "+playerScript.blocks["Red_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Dragon_Matter":
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(1).GetChild(2).gameObject.SetActive(false);
@@ -161,15 +161,15 @@ public partial class Shop : MonoBehaviour
                     // The Dragon helm is placed 0.015 higher on y than the anchor's position,
                     // unlike the earlier first-tier helms, which use the anchor's position as is.
                     Instantiate(helms[5],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y+0.015f,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.DragonMatter.text = "x "+playerScript.blocks["Dragon_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Diamond_Matter":
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(1).GetChild(2).gameObject.SetActive(false);
@@ -189,15 +189,15 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[6],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.DiamondMatter.text = "x "+playerScript.blocks["Diamond_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "White_Matter":
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(1).GetChild(2).gameObject.SetActive(false);
@@ -220,15 +220,15 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[7],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.WhiteMatter.text = "x "+playerScript.blocks["White_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Black_Matter":
-                if(q <= playerScript.blocks[t]) {
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     // From Black onwards, a call to SetPreviousButtons with false replaces the
                     // explicit lists of SetActive(false) calls used by the cheaper offers.
@@ -239,20 +239,20 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[8],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.z),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0));
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.BlackMatter.text = "x "+playerScript.blocks["Black_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Grey_Matter_2":
-                // t is rewritten to the base key before the stock check. The second-tier Grey
-                // offer therefore checks, spends and reports Grey_Matter stock. The switch has
+                // itemName is rewritten to the base key before the stock check. The second-tier
+                // Grey offer therefore checks, spends and reports Grey_Matter stock. The switch has
                 // already matched on the original item.name, so this reassignment does not affect
                 // case selection.
-                t = "Grey_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "Grey_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -265,19 +265,19 @@ public partial class Shop : MonoBehaviour
                     // two-argument Vector3 constructor sets z to 0. Every second-tier helm uses
                     // this same offset.
                     Instantiate(helms[9],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.GreyMatter.text = "x "+playerScript.blocks["Grey_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Green_Matter_2":
-                // As with Grey, t becomes the base key, so the second-tier Green offer spends from
-                // the same Green_Matter count as the first-tier Green offer. It also refreshes the
-                // same GreenMatter label.
-                t = "Green_Matter";
-                if(q <= playerScript.blocks[t]) {
+                // As with Grey, itemName becomes the base key, so the second-tier Green offer spends
+                // from the same Green_Matter count as the first-tier Green offer. It also refreshes
+                // the same GreenMatter label.
+                itemName = "Green_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -286,16 +286,16 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[10],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.GreenMatter.text = "x "+playerScript.blocks["Green_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Yellow_Matter_2":
-                t = "Yellow_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "Yellow_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -304,16 +304,16 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[11],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.YellowMatter.text = "x "+playerScript.blocks["Yellow_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Orange_Matter_2":
-                t = "Orange_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "Orange_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -322,16 +322,16 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[12],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.OrangeMatter.text = "x "+playerScript.blocks["Orange_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Red_Matter_2":
-                t = "Red_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "Red_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -340,16 +340,16 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[13],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.RedMatter.text = "x "+playerScript.blocks["Red_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Dragon_Matter_2":
-                t = "Dragon_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "Dragon_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -358,16 +358,16 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[14],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.DragonMatter.text = "x "+playerScript.blocks["Dragon_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Diamond_Matter_2":
-                t = "Diamond_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "Diamond_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -376,16 +376,16 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[15],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.DiamondMatter.text = "x "+playerScript.blocks["Diamond_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "White_Matter_2":
-                t = "White_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "White_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -394,16 +394,16 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[16],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.WhiteMatter.text = "x "+playerScript.blocks["White_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;
 
             case "Black_Matter_2":
-                t = "Black_Matter";
-                if(q <= playerScript.blocks[t]) {
+                itemName = "Black_Matter";
+                if(cost <= playerScript.blocks[itemName]) {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item,false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
@@ -412,9 +412,9 @@ public partial class Shop : MonoBehaviour
                     
                     Destroy(playerScript.gameObject.transform.GetChild(0).GetChild(0).gameObject);
                     Instantiate(helms[17],new Vector3(playerScript.gameObject.transform.GetChild(0).position.x,playerScript.gameObject.transform.GetChild(0).position.y,playerScript.gameObject.transform.GetChild(0).position.y),Quaternion.Euler(0,playerScript.gameObject.transform.eulerAngles.y,0),playerScript.gameObject.transform.GetChild(0)).gameObject.transform.localPosition = new Vector3(-0.008f,0.024f);
-                    playerScript.blocks[t]-=q;
+                    playerScript.blocks[itemName]-=cost;
                     playerScript.BlackMatter.text = "x "+playerScript.blocks["Black_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((q/1.5f)>10 ? q/1.5f:10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x "+(int)((cost/1.5f)>10 ? cost/1.5f:10);
                     currentHelmUpgrade = 0;
                 }
                 break;

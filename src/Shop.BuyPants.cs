@@ -16,7 +16,7 @@ public partial class Shop : MonoBehaviour
         // character, so a label written below as "x 15" leaves " 15", which int.Parse accepts
         // because it allows leading whitespace. Any other label layout makes int.Parse throw
         // before anything else runs.
-        int currentAmount = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
+        int cost = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
 
         switch (currentMaterial)
         {
@@ -25,7 +25,7 @@ public partial class Shop : MonoBehaviour
                 // The price is only paid when the player holds at least that much of this
                 // material, so the deduction below can never leave a negative count. If the player
                 // holds too little, the whole branch is skipped with no feedback.
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -68,21 +68,21 @@ public partial class Shop : MonoBehaviour
 
                     // Payment happens after the stats and model are changed. The funds check above
                     // already guarantees the deduction cannot go below zero.
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     // The counter label is refreshed by hand; the dictionary change alone does not
                     // update it.
                     playerScript.GreenMatter.text = "x " + playerScript.blocks["Green_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     // Every tier resets this field to 0; no branch here sets any other value.
                     currentPantsUpgrade = 0;
                 }
                 break;
 
             case "Yellow_Matter":
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -109,18 +109,18 @@ public partial class Shop : MonoBehaviour
 
                     Instantiate(pants[2], playerScript.gameObject.transform.GetChild(2).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(2));
 
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     playerScript.YellowMatter.text = "x " + playerScript.blocks["Yellow_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     currentPantsUpgrade = 0;
                 }
                 break;
 
             case "Orange_Matter":
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -146,18 +146,18 @@ public partial class Shop : MonoBehaviour
 
                     Instantiate(pants[3], playerScript.gameObject.transform.GetChild(2).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(2));
 
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     playerScript.OrangeMatter.text = "x " + playerScript.blocks["Orange_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     currentPantsUpgrade = 0;
                 }
                 break;
 
             case "Red_Matter":
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -185,18 +185,18 @@ public partial class Shop : MonoBehaviour
 
                     Instantiate(pants[4], playerScript.gameObject.transform.GetChild(2).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(2));
 
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     playerScript.RedMatter.text = "x " + playerScript.blocks["Red_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     currentPantsUpgrade = 0;
                 }
                 break;
 
             case "Dragon_Matter":
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -228,18 +228,18 @@ public partial class Shop : MonoBehaviour
                     // which gives the same spawn point as the earlier tiers.
                     Instantiate(pants[5], new Vector3(playerScript.gameObject.transform.GetChild(2).position.x, playerScript.gameObject.transform.GetChild(2).position.y, playerScript.gameObject.transform.GetChild(2).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(2));
 
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     playerScript.DragonMatter.text = "x " + playerScript.blocks["Dragon_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     currentPantsUpgrade = 0;
                 }
                 break;
 
             case "Diamond_Matter":
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -271,18 +271,18 @@ public partial class Shop : MonoBehaviour
 
                     Instantiate(pants[6], new Vector3(playerScript.gameObject.transform.GetChild(2).position.x, playerScript.gameObject.transform.GetChild(2).position.y, playerScript.gameObject.transform.GetChild(2).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(2));
 
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     playerScript.DiamondMatter.text = "x " + playerScript.blocks["Diamond_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     currentPantsUpgrade = 0;
                 }
                 break;
 
             case "White_Matter":
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -316,18 +316,18 @@ public partial class Shop : MonoBehaviour
 
                     Instantiate(pants[7], new Vector3(playerScript.gameObject.transform.GetChild(2).position.x, playerScript.gameObject.transform.GetChild(2).position.y, playerScript.gameObject.transform.GetChild(2).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(2));
 
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     playerScript.WhiteMatter.text = "x " + playerScript.blocks["White_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     currentPantsUpgrade = 0;
                 }
                 break;
 
             case "Black_Matter":
-                if (currentAmount <= playerScript.blocks[currentMaterial])
+                if (cost <= playerScript.blocks[currentMaterial])
                 {
                     //Disable BUY Option
                     item.transform.GetChild(2).gameObject.SetActive(false);
@@ -367,12 +367,12 @@ public partial class Shop : MonoBehaviour
 
                     Instantiate(pants[8], new Vector3(playerScript.gameObject.transform.GetChild(2).position.x, playerScript.gameObject.transform.GetChild(2).position.y, playerScript.gameObject.transform.GetChild(2).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(2));
 
-                    playerScript.blocks[currentMaterial] -= currentAmount;
+                    playerScript.blocks[currentMaterial] -= cost;
 
                     playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"].ToString();
 
                     //Price New Item
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((currentAmount / 1.5f > 10) ? currentAmount / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)((cost / 1.5f > 10) ? cost / 1.5f : 10);
                     currentPantsUpgrade = 0;
                 }
                 break;

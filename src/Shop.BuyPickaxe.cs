@@ -12,16 +12,16 @@ public partial class Shop : MonoBehaviour
     /// </summary>
     public void BuyPickaxe(GameObject item)
     {
-        string _name = item.name;
+        string itemName = item.name;
         // The price is read back from the slot's own label at child 3, not stored anywhere else.
         // Substring(1) drops the first character, and int.Parse with default settings accepts the
         // leading space left over from the "x " prefix. For example, "x 30" becomes " 30", which
         // parses to 30. If the label is empty, the call throws; if it holds anything non-numeric
         // after the first character, the parse throws before any state is touched.
-        int miningPoints = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
+        int cost = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
 
         // Case labels must match slot GameObject names exactly, and matching is case-sensitive.
-        switch (_name)
+        switch (itemName)
         {
             #region Bronze
             case "Green_Matter":
@@ -29,7 +29,7 @@ public partial class Shop : MonoBehaviour
                 // this method must exist in blocks before the shop is used. The check allows
                 // spending exactly the amount held, which leaves the counter at 0. When there is
                 // too little matter, nothing changes and no message is shown.
-                if (miningPoints <= playerScript.blocks["Green_Matter"])
+                if (cost <= playerScript.blocks["Green_Matter"])
                 {
                     // Hides this slot's child 2 so the same slot cannot be bought again, then
                     // shows its child 4 as the owned marker. Siblings have that same marker
@@ -60,13 +60,13 @@ public partial class Shop : MonoBehaviour
                     // Payment happens only after equipping succeeded in the same branch. The
                     // counter label is rewritten straight after, so the shown count never lags
                     // behind the dictionary.
-                    playerScript.blocks["Green_Matter"] -= miningPoints;
+                    playerScript.blocks["Green_Matter"] -= cost;
                     playerScript.GreenMatter.text = "x " + playerScript.blocks["Green_Matter"];
                     // Next price is the current price divided by 1.5, floored at 10 and then
                     // truncated to int. For example, 30 gives 20, 100 gives 66.67 and shows 66,
                     // and 12 gives 8, which is raised to 10. The label keeps the "x " prefix so
                     // the Substring(1) parse on the next press still works.
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     // The HUD icon takes its tint from the prefab's SpriteRenderer color, so every
                     // pickaxe prefab needs a SpriteRenderer, and the HUD object needs one too.
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[1].GetComponent<SpriteRenderer>().color;
@@ -80,7 +80,7 @@ public partial class Shop : MonoBehaviour
 
             #region Irin
             case "Yellow_Matter":
-                if (miningPoints <= playerScript.blocks["Yellow_Matter"])
+                if (cost <= playerScript.blocks["Yellow_Matter"])
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
@@ -92,9 +92,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[2], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Yellow_Matter"] -= miningPoints;
+                    playerScript.blocks["Yellow_Matter"] -= cost;
                     playerScript.YellowMatter.text = "x " + playerScript.blocks["Yellow_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[2].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -103,7 +103,7 @@ public partial class Shop : MonoBehaviour
 
             #region Gümüş
             case "Orange_Matter":
-                if (miningPoints <= playerScript.blocks["Orange_Matter"])
+                if (cost <= playerScript.blocks["Orange_Matter"])
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
@@ -117,9 +117,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[3], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Orange_Matter"] -= miningPoints;
+                    playerScript.blocks["Orange_Matter"] -= cost;
                     playerScript.OrangeMatter.text = "x " + playerScript.blocks["Orange_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[3].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -128,7 +128,7 @@ public partial class Shop : MonoBehaviour
 
             #region Asil
             case "Red_Matter":
-                if (miningPoints <= playerScript.blocks["Red_Matter"])
+                if (cost <= playerScript.blocks["Red_Matter"])
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
@@ -144,9 +144,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[4], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Red_Matter"] -= miningPoints;
+                    playerScript.blocks["Red_Matter"] -= cost;
                     playerScript.RedMatter.text = "x " + playerScript.blocks["Red_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[4].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -155,7 +155,7 @@ public partial class Shop : MonoBehaviour
 
             #region Ejder
             case "Dragon_Matter":
-                if (miningPoints <= playerScript.blocks["Dragon_Matter"])
+                if (cost <= playerScript.blocks["Dragon_Matter"])
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
@@ -173,9 +173,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[5], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Dragon_Matter"] -= miningPoints;
+                    playerScript.blocks["Dragon_Matter"] -= cost;
                     playerScript.DragonMatter.text = "x " + playerScript.blocks["Dragon_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[5].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -184,7 +184,7 @@ public partial class Shop : MonoBehaviour
 
             #region Efsunlu Altin
             case "Diamond_Matter":
-                if (miningPoints <= playerScript.blocks["Diamond_Matter"])
+                if (cost <= playerScript.blocks["Diamond_Matter"])
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
@@ -204,9 +204,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[6], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Diamond_Matter"] -= miningPoints;
+                    playerScript.blocks["Diamond_Matter"] -= cost;
                     playerScript.DiamondMatter.text = "x " + playerScript.blocks["Diamond_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[6].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -215,7 +215,7 @@ public partial class Shop : MonoBehaviour
 
             #region Altin
             case "White_Matter":
-                if (miningPoints <= playerScript.blocks["White_Matter"])
+                if (cost <= playerScript.blocks["White_Matter"])
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
@@ -237,9 +237,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[7], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["White_Matter"] -= miningPoints;
+                    playerScript.blocks["White_Matter"] -= cost;
                     playerScript.WhiteMatter.text = "x " + playerScript.blocks["White_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[7].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -248,7 +248,7 @@ public partial class Shop : MonoBehaviour
 
             #region Karanlik
             case "Black_Matter":
-                if (miningPoints <= playerScript.blocks["Black_Matter"])
+                if (cost <= playerScript.blocks["Black_Matter"])
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     item.transform.parent.GetChild(0).GetChild(2).gameObject.SetActive(false);
@@ -272,9 +272,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[8], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Black_Matter"] -= miningPoints;
+                    playerScript.blocks["Black_Matter"] -= cost;
                     playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[8].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -289,7 +289,7 @@ public partial class Shop : MonoBehaviour
                 // base matter key as the first series. For example, Grey_Matter_2 spends from
                 // "Grey_Matter". The lookup key and the counter label must stay paired with that
                 // base key, not with the slot name.
-                if (miningPoints <= playerScript.blocks["Grey_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Grey_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     // SetPreviousButtons takes the place of the explicit per-sibling list used by
@@ -300,11 +300,11 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[9], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Grey_Matter"] -= miningPoints;
+                    playerScript.blocks["Grey_Matter"] -= cost;
                     playerScript.GreyMatter.text = "x " + playerScript.blocks["Grey_Matter"];
                     // Same repricing rule as the first series: divide by 1.5 with a floor of 10.
                     // For example, a price of 15 becomes 10.
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[9].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -313,7 +313,7 @@ public partial class Shop : MonoBehaviour
 
             #region  Yesil_Buyuzu
             case "Green_Matter_2":
-                if (miningPoints <= playerScript.blocks["Green_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Green_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -322,9 +322,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[10], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Green_Matter"] -= miningPoints;
+                    playerScript.blocks["Green_Matter"] -= cost;
                     playerScript.GreenMatter.text = "x " + playerScript.blocks["Green_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[10].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -333,7 +333,7 @@ public partial class Shop : MonoBehaviour
 
             #region  Sari_Asa
             case "Yellow_Matter_2":
-                if (miningPoints <= playerScript.blocks["Yellow_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Yellow_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -342,9 +342,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[11], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Yellow_Matter"] -= miningPoints;
+                    playerScript.blocks["Yellow_Matter"] -= cost;
                     playerScript.YellowMatter.text = "x " + playerScript.blocks["Yellow_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[11].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -353,7 +353,7 @@ public partial class Shop : MonoBehaviour
 
             #region  Turuncu_Gram
             case "Orange_Matter_2":
-                if (miningPoints <= playerScript.blocks["Orange_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Orange_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -362,9 +362,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[12], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Orange_Matter"] -= miningPoints;
+                    playerScript.blocks["Orange_Matter"] -= cost;
                     playerScript.OrangeMatter.text = "x " + playerScript.blocks["Orange_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[12].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -373,7 +373,7 @@ public partial class Shop : MonoBehaviour
 
             #region  Alev_Tasi
             case "Red_Matter_2":
-                if (miningPoints <= playerScript.blocks["Red_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Red_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -382,9 +382,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[13], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Red_Matter"] -= miningPoints;
+                    playerScript.blocks["Red_Matter"] -= cost;
                     playerScript.RedMatter.text = "x " + playerScript.blocks["Red_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[13].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -393,7 +393,7 @@ public partial class Shop : MonoBehaviour
 
             #region  Ejderha_Benegi
             case "Dragon_Matter_2":
-                if (miningPoints <= playerScript.blocks["Dragon_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Dragon_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -402,9 +402,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[14], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Dragon_Matter"] -= miningPoints;
+                    playerScript.blocks["Dragon_Matter"] -= cost;
                     playerScript.DragonMatter.text = "x " + playerScript.blocks["Dragon_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[14].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -413,7 +413,7 @@ public partial class Shop : MonoBehaviour
 
             #region  Yidu_Parcasi
             case "Diamond_Matter_2":
-                if (miningPoints <= playerScript.blocks["Diamond_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Diamond_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -422,9 +422,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[15], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Diamond_Matter"] -= miningPoints;
+                    playerScript.blocks["Diamond_Matter"] -= cost;
                     playerScript.DiamondMatter.text = "x " + playerScript.blocks["Diamond_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[15].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -433,7 +433,7 @@ public partial class Shop : MonoBehaviour
 
             #region  Mars_Tasi
             case "White_Matter_2":
-                if (miningPoints <= playerScript.blocks["White_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["White_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -442,9 +442,9 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[16], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["White_Matter"] -= miningPoints;
+                    playerScript.blocks["White_Matter"] -= cost;
                     playerScript.WhiteMatter.text = "x " + playerScript.blocks["White_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[16].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }
@@ -455,7 +455,7 @@ public partial class Shop : MonoBehaviour
             // Last tier: uses pickaxes[17], so the pickaxes array needs at least 18 entries or
             // this branch throws on indexing.
             case "Black_Matter_2":
-                if (miningPoints <= playerScript.blocks["Black_Matter"]) // mining Amounts
+                if (cost <= playerScript.blocks["Black_Matter"]) // mining Amounts
                 {
                     item.transform.GetChild(2).gameObject.SetActive(false);
                     SetPreviousButtons(item, false);
@@ -464,11 +464,11 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(3).GetChild(0).gameObject);
                     Instantiate(pickaxes[17], playerScript.gameObject.transform.GetChild(3).position,
                         Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(3));
-                    playerScript.blocks["Black_Matter"] -= miningPoints;
+                    playerScript.blocks["Black_Matter"] -= cost;
                     playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"];
                     // The label written here is parsed again by the next press of this slot, so
                     // its "x " format must stay consistent with the Substring(1) parse above.
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(miningPoints / 1.5f > 10 ? miningPoints / 1.5f : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (int)(cost / 1.5f > 10 ? cost / 1.5f : 10);
                     hud_Pickaxe.GetComponent<SpriteRenderer>().color = pickaxes[17].GetComponent<SpriteRenderer>().color;
                     currentPickUpgrade = 0;
                 }

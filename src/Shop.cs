@@ -52,22 +52,22 @@ public partial class Shop : MonoBehaviour
     /// <summary>
     /// classSwords must hold one sprite per class in the order warrior, mage, tank, assassin.
     /// </summary>
-    public void SetSwordSprite(Sword temp)
+    public void SetSwordSprite(Sword sword)
     {
         //Depending on what class the player is playing, the sprite that is shown will have to be brough from the appropriate folder
         switch (playerScript.playerClass)
         {
             case Player.PlayerClass.WARRIOR:
-                temp.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[0];
+                sword.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[0];
                 return;
             case Player.PlayerClass.MAGE:
-                temp.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[1];
+                sword.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[1];
                 return;
             case Player.PlayerClass.TANK:
-                temp.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[2];
+                sword.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[2];
                 return;
             case Player.PlayerClass.ASSASSIN:
-                temp.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[3];
+                sword.gameObject.GetComponent<SpriteRenderer>().sprite = classSwords[3];
                 return;
         }
     }
