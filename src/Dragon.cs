@@ -21,8 +21,6 @@ public class Dragon : MonoBehaviour
 
     private void LateUpdate()
     {
-        
-        RaycastHit2D wallRay = Physics2D.Raycast(transform.position, (transform.position - player.transform.position));
         // Charges only when the player is more than 1 unit away.
         if (chargeTimer <= 0 && Vector2.Distance(player.transform.position, gameObject.transform.position) > 1)
         {
@@ -61,10 +59,6 @@ public class Dragon : MonoBehaviour
     {
        Vector2 dir = (player.transform.position - transform.position).normalized;
 
-        Vector3 screenPos; Vector3 targetscreenPos;
-        screenPos = Camera.main.WorldToScreenPoint(projectileSpawn.transform.position);
-        targetscreenPos = player.transform.position - screenPos;
-
         // Angle measured from the up axis. A direction of (1, 0) gives -90°, so the spawn turns to
         // face the player.
         float angle = Mathf.Atan2(-dir.x, dir.y) * Mathf.Rad2Deg;
@@ -98,7 +92,6 @@ public class Dragon : MonoBehaviour
             Ray ray = new Ray(hit.point, ((Vector3)hit.point - transform.position));
             var breakPoint = ray.GetPoint(.01f);
             Vector3Int pos = currentTileMap.WorldToCell(breakPoint);
-            TileBase tile = currentTileMap.GetTile(pos);
             currentTileMap.SetTile(pos, null);
         }
     }

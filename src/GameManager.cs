@@ -59,18 +59,6 @@ public class GameManager : MonoBehaviour
 
     public void CalculateScoreCurve()
     {
-        int count = 0;
-        int total = 0;
-
-        for (int i = 1; i < 40; i++)
-        {
-
-            count += 3;
-
-
-            total += count;
-
-        }
         // Each call adds 3, so build n grants 3n White and Black matter, e.g. the third build
         // grants 9 of each.
         matterMultiplier += 3;

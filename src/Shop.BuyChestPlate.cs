@@ -55,7 +55,7 @@ public partial class Shop : MonoBehaviour {
                     // example, 45 becomes 30, 16 becomes 10, and 12 (8.0) becomes 10. The next buy
                     // parses this label, so the price moves down with each purchase until it stays
                     // at 10.
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     // The chest upgrade level restarts for the newly worn plate.
                     currentChestUpgrade = 0;
 
@@ -74,7 +74,7 @@ public partial class Shop : MonoBehaviour {
                     Instantiate(chestPlates[2], playerScript.gameObject.transform.GetChild(1).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.YellowMatter.text = "x " + playerScript.blocks["Yellow_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -93,7 +93,7 @@ public partial class Shop : MonoBehaviour {
                     Instantiate(chestPlates[3], playerScript.gameObject.transform.GetChild(1).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.OrangeMatter.text = "x " + playerScript.blocks["Orange_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -114,7 +114,7 @@ public partial class Shop : MonoBehaviour {
                     Instantiate(chestPlates[4], playerScript.gameObject.transform.GetChild(1).position, Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.RedMatter.text = "x " + playerScript.blocks["Red_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -139,7 +139,7 @@ public partial class Shop : MonoBehaviour {
                     Instantiate(chestPlates[5], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.015f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DragonMatter.text = "x " + playerScript.blocks["Dragon_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -164,7 +164,7 @@ public partial class Shop : MonoBehaviour {
                     Instantiate(chestPlates[6], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DiamondMatter.text = "x " + playerScript.blocks["Diamond_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -191,7 +191,7 @@ public partial class Shop : MonoBehaviour {
                     Instantiate(chestPlates[7], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.WhiteMatter.text = "x " + playerScript.blocks["White_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -205,14 +205,14 @@ public partial class Shop : MonoBehaviour {
                     // SetPreviousButtons does.
                     item.transform.parent.GetChild(7).GetChild(4).gameObject.SetActive(false);
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    // The leading 0 adds nothing. The rule is the same as the earlier tiers: base
-                    // defense plus the class bonus, except for MAGE and ASSASSIN.
-                    playerScript.armor = 0 + (chestPlates[8].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[8].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    // The rule is the same as the earlier tiers: base defense plus the class
+                    // bonus, except for MAGE and ASSASSIN.
+                    playerScript.armor = chestPlates[8].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[8].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[8], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1));
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -229,7 +229,7 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[9].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[9].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[9].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[9].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     // The world-space x offset used to spawn the model is overwritten at once:
                     // localPosition is set to (0.016, 0, 0), so the final place is 0.016 along the
@@ -239,7 +239,7 @@ public partial class Shop : MonoBehaviour {
                     // The counter shown is the base Grey_Matter count, the same one the first-row
                     // entries would spend.
                     playerScript.GreyMatter.text = "x " + playerScript.blocks["Grey_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -252,14 +252,14 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[10].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[10].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[10].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[10].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     // The final position comes from the localPosition assignment, as for every
                     // "_2" tier.
                     Instantiate(chestPlates[10], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.GreenMatter.text = "x " + playerScript.blocks["Green_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -271,12 +271,12 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[11].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[11].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[11].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[11].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[11], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.YellowMatter.text = "x " + playerScript.blocks["Yellow_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -288,12 +288,12 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[12].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[12].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[12].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[12].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[12], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.OrangeMatter.text = "x " + playerScript.blocks["Orange_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -305,12 +305,12 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[13].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[13].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[13].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[13].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[13], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.RedMatter.text = "x " + playerScript.blocks["Red_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -322,12 +322,12 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[14].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[14].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[14].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[14].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[14], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DragonMatter.text = "x " + playerScript.blocks["Dragon_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -339,12 +339,12 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[15].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[15].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[15].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[15].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[15], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.DiamondMatter.text = "x " + playerScript.blocks["Diamond_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -356,12 +356,12 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[16].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[16].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[16].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[16].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[16], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.WhiteMatter.text = "x " + playerScript.blocks["White_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;
@@ -374,12 +374,12 @@ public partial class Shop : MonoBehaviour {
                     SetPreviousButtons(item, false);
 
                     item.transform.GetChild(4).gameObject.SetActive(true);
-                    playerScript.armor = 0 + (chestPlates[17].GetComponent<Armor>().defense) + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[17].GetComponent<Armor>().defense * playerScript.playerClassMultiplier); ;
+                    playerScript.armor = chestPlates[17].GetComponent<Armor>().defense + (int)(playerScript.playerClass == Player.PlayerClass.MAGE || playerScript.playerClass == Player.PlayerClass.ASSASSIN ? 0 : chestPlates[17].GetComponent<Armor>().defense * playerScript.playerClassMultiplier);
                     GameObject.Destroy(playerScript.gameObject.transform.GetChild(1).GetChild(0).gameObject);
                     Instantiate(chestPlates[17], new Vector3(playerScript.gameObject.transform.GetChild(1).position.x + 0.016f, playerScript.gameObject.transform.GetChild(1).position.y, playerScript.gameObject.transform.GetChild(1).position.z), Quaternion.Euler(0, playerScript.gameObject.transform.eulerAngles.y, 0), playerScript.gameObject.transform.GetChild(1)).gameObject.transform.localPosition = new Vector3(0.016f, 0, 0);
                     playerScript.blocks[itemName] -= itemcost;
                     playerScript.BlackMatter.text = "x " + playerScript.blocks["Black_Matter"];
-                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + (((int)itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
+                    item.transform.GetChild(3).gameObject.GetComponent<Text>().text = "x " + ((itemcost / 1.5 > 10) ? (int)(itemcost / 1.5) : 10);
                     currentChestUpgrade = 0;
                 }
                 break;

@@ -25,7 +25,6 @@ public partial class Shop : MonoBehaviour
         // Price text looks like "x 30": Substring(1) leaves " 30", which int.Parse accepts. Any
         // other format throws.
         int cost = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
-        int CarryValue = cost;
         if(curItemName.Contains("_2"))//stoping it from doing the same thing as grey matter
         {
             // Turns a name like "Grey_Matter _2" into the dictionary key "Grey_Matter".
@@ -33,7 +32,7 @@ public partial class Shop : MonoBehaviour
         }
 
         // The name must be a key in blocks, or this lookup throws.
-        if(CarryValue <= playerScript.blocks[curItemName])
+        if(cost <= playerScript.blocks[curItemName])
         {
             // The counter runs 0..9, allowing ten upgrades.
             if(currentChestUpgrade <= 9)

@@ -18,17 +18,13 @@ public partial class Shop : MonoBehaviour
         // accepts the remaining leading space.
         var cost = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
 
-        var itemCost = cost;
-
-        var blockColour = playerScript.blocks;
-
         // Cuts "_2" and everything after it, and also reassigns itemName. The deduction and the
         // label switch then use the base matter name.
         var matName = itemName.Contains("_2") ? itemName = itemName.Remove(itemName.IndexOf("_2")).TrimEnd() : itemName;
 
         // Upgrades are allowed only while the counter is 0 to 9, so there are at most ten in
         // total.
-        if (itemCost <= blockColour[matName] && currentHelmUpgrade <= 9)
+        if (cost <= playerScript.blocks[matName] && currentHelmUpgrade <= 9)
         {
             playerScript.blocks[itemName] -= cost;
             playerScript.maxHealth++;

@@ -17,7 +17,6 @@ public partial class Shop : MonoBehaviour
         // Child 3 holds the price as "x N"; Substring(1) leaves " N", which int.Parse accepts
         // despite the leading space.
         int cost = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
-        int temp = cost;
 
         // A "_2" suffix marks a second shop item for the same material; cutting it gives the
         // dictionary key.
@@ -26,7 +25,7 @@ public partial class Shop : MonoBehaviour
             blockTheme = blockTheme.Remove(blockTheme.IndexOf("_2")).TrimEnd();
         }
 
-        if (temp <= playerScript.blocks[blockTheme] && currentPickUpgrade <= 9)
+        if (cost <= playerScript.blocks[blockTheme] && currentPickUpgrade <= 9)
         {
             playerScript.blocks[blockTheme] -= cost;
             playerScript.miningAmplifier += 0.5f;

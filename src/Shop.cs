@@ -83,7 +83,6 @@ public partial class Shop : MonoBehaviour
         // Reads the price from child 3's text, skipping its first character; "x 15" gives " 15",
         // which int.Parse accepts. Any other text format throws here.
         int cost = int.Parse(item.transform.GetChild(3).gameObject.GetComponent<Text>().text.Substring(1));
-        int discount = cost;
         string name;
         // Items named with "_2" are a second listing that pays with the same matter, so the name
         // is cut back to the matter key used in blocks.
@@ -92,7 +91,7 @@ public partial class Shop : MonoBehaviour
         else
             name = (itemName = itemName.Remove(itemName.IndexOf("_2")).TrimEnd());
         // currentSwordUpgrade counts from 0, so at most ten upgrades pass this check.
-        if (discount <= playerScript.blocks[name] && currentSwordUpgrade <= 9)
+        if (cost <= playerScript.blocks[name] && currentSwordUpgrade <= 9)
         {
             playerScript.blocks[name] -= cost;
             playerScript.attackDamage++;

@@ -10,8 +10,6 @@ namespace UnityEngine
         /// <summary>The active camera of the object tagged "MainCamera".</summary>
         public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
 
-        public Vector3 WorldToScreenPoint(Vector3 position) => position;
-
         public Vector3 ScreenToWorldPoint(Vector3 position) => position;
     }
 
