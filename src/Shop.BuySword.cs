@@ -61,7 +61,7 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
                     // The spawn position and the 45° rotation passed here are world-space values
                     // under the new parent. MAGE spawns 0.02 higher in world space.
-                    Sword newSword = (Sword)Instantiate(swords[1], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[1], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     // This line overwrites local y and z: 0 for MAGE and -0.09 for the other
                     // classes. Only the local x that resulted from the spawn position is kept.
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
@@ -103,7 +103,7 @@ public partial class Shop : MonoBehaviour
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
                     // Same swap as in the first case. The held sword must be child 0 of the
                     // player's child 4, and its removal is deferred to the end of the frame.
-                    Sword newSword = (Sword)Instantiate(swords[2], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[2], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     SetSwordSprite(newSword);
                     playerScript.blocks[itemName] -= cost;
@@ -132,7 +132,7 @@ public partial class Shop : MonoBehaviour
                     // damage applied above drops.
                     Debug.Log((playerScript.playerClass == Player.PlayerClass.TANK ? 0 : swords[3].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[3], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[3], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     SetSwordSprite(newSword);
                     playerScript.blocks[itemName] -= cost;
@@ -160,7 +160,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[4].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[4].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
 
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[4], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[4], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     SetSwordSprite(newSword);
                     playerScript.blocks[itemName] -= cost;
@@ -192,7 +192,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[5].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[5].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[5], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[5], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     SetSwordSprite(newSword);
                     playerScript.blocks[itemName] -= cost;
@@ -224,7 +224,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[6].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[6].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[6], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[6], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     SetSwordSprite(newSword);
                     playerScript.blocks[itemName] -= cost;
@@ -260,7 +260,7 @@ public partial class Shop : MonoBehaviour
 
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[7], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[7], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     // From this tier on, the 45° tilt is also forced in local space. The rotation
                     // given to Instantiate is in world space, so under a rotated or flipped parent
@@ -298,7 +298,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[8].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[8].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[8], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[8], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     // As with White_Matter, the 45° tilt is forced in local space here, unlike the
                     // tiers before White.
@@ -327,7 +327,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[9].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[9].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
 
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[9], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[9], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -353,7 +353,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[10].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[10].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
 
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[10], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[10], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -377,7 +377,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[11].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[11].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
 
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[11], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[11], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -399,7 +399,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[12].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[12].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[12], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[12], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -421,7 +421,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[13].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[13].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[13], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[13], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -443,7 +443,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[14].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[14].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[14], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[14], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -465,7 +465,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[15].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[15].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[15], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[15], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -487,7 +487,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[16].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[16].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[16], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[16], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
@@ -509,7 +509,7 @@ public partial class Shop : MonoBehaviour
                     playerScript.attackDamage = swords[17].GetComponent<Sword>().attackDamage + (playerScript.playerClass == Player.PlayerClass.TANK ? 0 : (int)(swords[17].GetComponent<Sword>().attackDamage * playerScript.playerClassMultiplier));
                     
                     Destroy(playerScript.gameObject.transform.GetChild(4).GetChild(0).gameObject);
-                    Sword newSword = (Sword)Instantiate(swords[17], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
+                    Sword newSword = Instantiate(swords[17], playerScript.playerClass == Player.PlayerClass.MAGE ? playerScript.gameObject.transform.GetChild(4).position + new Vector3(0, 0.02f, 0) : playerScript.gameObject.transform.GetChild(4).position, Quaternion.Euler(0, 0, 45), playerScript.gameObject.transform.GetChild(4));
                     newSword.gameObject.transform.localPosition = playerScript.playerClass == Player.PlayerClass.MAGE ? new Vector3(newSword.gameObject.transform.localPosition.x, 0, 0) : new Vector3(newSword.gameObject.transform.localPosition.x, -0.09f, 0);
                     newSword.gameObject.transform.localRotation = Quaternion.Euler(0, 0, 45);
                     SetSwordSprite(newSword);
